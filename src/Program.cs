@@ -53,7 +53,7 @@ static class Program
 
         if (string.IsNullOrEmpty(runtime))
         {
-            OpenElsewhere();
+            OpenElsewhere(start);
             return;
         }
 
@@ -61,7 +61,7 @@ static class Program
     }
 
     // No WebView2 runtime. A browser window with the app flag is the next best thing.
-    static void OpenElsewhere()
+    static void OpenElsewhere(string start)
     {
         string edge = null;
         foreach (RegistryKey hive in new[] { Registry.CurrentUser, Registry.LocalMachine })
@@ -80,7 +80,7 @@ static class Program
             {
                 // The address is quoted so it reaches Edge as a single argument. With
                 // UseShellExecute false, a full executable path is required.
-                Process.Start(new ProcessStartInfo(edge, "--app=\"" + Url + "\"") { UseShellExecute = false });
+                Process.Start(new ProcessStartInfo(edge, "--app=\"" + start + "\"") { UseShellExecute = false });
                 return;
             }
         }
@@ -89,7 +89,7 @@ static class Program
         }
 
         // Shell execution of the address opens it in whatever browser is the default.
-        Process.Start(new ProcessStartInfo(Url) { UseShellExecute = true });
+        Process.Start(new ProcessStartInfo(start) { UseShellExecute = true });
     }
 }
 
