@@ -18,32 +18,62 @@ namespace ExamEngine.CALDENIA
 
         public bool IsTimedExam
         {
-            get { return _IsTimedExam; }
-            set { _IsTimedExam = value; }
+            get
+            {
+                return _IsTimedExam;
+            }
+            set
+            {
+                _IsTimedExam = value;
+            }
         }
 
         public ExamEngine eengine
         {
-            get { return _ExamEngine; }
-            set { _ExamEngine = value; }
+            get
+            {
+                return _ExamEngine;
+            }
+            set
+            {
+                _ExamEngine = value;
+            }
         }
 
         public ExamResult Result
         {
-            get { return _Result; }
-            set { _Result = value; }
+            get
+            {
+                return _Result;
+            }
+            set
+            {
+                _Result = value;
+            }
         }
 
         public List<Object> UserAnswer
         {
-            get { return _UserAnswer; }
-            set { _UserAnswer = value; }
+            get
+            {
+                return _UserAnswer;
+            }
+            set
+            {
+                _UserAnswer = value;
+            }
         }
 
         public List<int> ReviewQuestions
         {
-            get { return _ReviewQuestions; }
-            set { _ReviewQuestions = value; }
+            get
+            {
+                return _ReviewQuestions;
+            }
+            set
+            {
+                _ReviewQuestions = value;
+            }
         }
 
         public frmResults()

@@ -72,7 +72,6 @@ namespace ExamEngine.CALDENIA.Tests
                 {
                     _Keyword.Text = "nothing" + i;
                     Helpers.Click(_Config, "lnkKeyWord_LinkClicked");
-                    Application.DoEvents();
                 }
                 Assert.Equal(10, _Keywords.Items.Count);
                 _Keywords.SelectedIndex = 0;
