@@ -105,15 +105,16 @@ namespace ExamEngine.CALDENIA
                 }
                 Counter++;
                 // Keeps one answer list per heading, by position, so the drop handlers can index
-                // CategoryAnswers[0..3]. Existing entries are kept, so a restored answer survives
-                // reloading the headings.
+                // CategoryAnswers[0..3]; each list starts with its heading, as LoadOptions reads
+                // it. Existing entries are kept, so a restored answer survives reloading the
+                // headings.
                 if (_SavedAnswer.CategoryAnswers == null)
                 {
                     _SavedAnswer.CategoryAnswers = new List<List<string>>();
                 }
                 if (_SavedAnswer.CategoryAnswers.Count < Counter)
                 {
-                    _SavedAnswer.CategoryAnswers.Add(new List<string>());
+                    _SavedAnswer.CategoryAnswers.Add(new List<string> { s });
                 }
             }
         }
@@ -210,9 +211,8 @@ namespace ExamEngine.CALDENIA
                     // boxes.
                     if (l.Count > 0)
                     {
-                        // Tag is set only by LoadHeadings. Every Tag this else-if chain reaches is
-                        // dereferenced, so headings must be loaded first.
-                        if (lstCategory1.Tag.ToString().Equals(l[0]))
+                        // Tag is set only by LoadHeadings; a list without a heading matches nothing.
+                        if (Equals(lstCategory1.Tag, l[0]))
                         {
                             for (int i = 1; i < l.Count; i++)
                             {
@@ -220,7 +220,7 @@ namespace ExamEngine.CALDENIA
                                 RemoveFromTextBox(l[i]);
                             }
                         }
-                        else if (lstCategory2.Tag.ToString().Equals(l[0]))
+                        else if (Equals(lstCategory2.Tag, l[0]))
                         {
                             for (int i = 1; i < l.Count; i++)
                             {
@@ -228,7 +228,7 @@ namespace ExamEngine.CALDENIA
                                 RemoveFromTextBox(l[i]);
                             }
                         }
-                        else if (lstCategory3.Tag.ToString().Equals(l[0]))
+                        else if (Equals(lstCategory3.Tag, l[0]))
                         {
                             for (int i = 1; i < l.Count; i++)
                             {
@@ -236,7 +236,7 @@ namespace ExamEngine.CALDENIA
                                 RemoveFromTextBox(l[i]);
                             }
                         }
-                        else if (lstCategory4.Tag.ToString().Equals(l[0]))
+                        else if (Equals(lstCategory4.Tag, l[0]))
                         {
                             for (int i = 1; i < l.Count; i++)
                             {
@@ -297,15 +297,14 @@ namespace ExamEngine.CALDENIA
         private void lstCategory1_DragDrop(object sender, DragEventArgs e)
         {
 
-            // Duplicates are detected by text. The source box is only blanked when the item was
-            // actually added.
+            // Duplicates are detected by text. The source box is only blanked, and the text only
+            // recorded, when the item was actually added.
             if (!(lstCategory3.Items.Contains(e.Data.GetData(DataFormats.Text))))
             {
                 lstCategory3.Items.Add(e.Data.GetData(DataFormats.Text));
                 _DragOptions[_SelectedTextBox].Text = "";
-                // Records the option's Name, which holds the AnswerKey, rather than the dragged
-                // text.
-                _SavedAnswer.CategoryAnswers[2].Add(_DragOptions[_SelectedTextBox].Name);
+                // Records the dragged text, as the list holds it and LoadOptions restores it.
+                _SavedAnswer.CategoryAnswers[2].Add(e.Data.GetData(DataFormats.Text).ToString());
                 
             }
         }
@@ -315,8 +314,8 @@ namespace ExamEngine.CALDENIA
             {
                 lstCategory1.Items.Add(e.Data.GetData(DataFormats.Text));
                 _DragOptions[_SelectedTextBox].Text = "";
+                _SavedAnswer.CategoryAnswers[0].Add(e.Data.GetData(DataFormats.Text).ToString());
             }
-            _SavedAnswer.CategoryAnswers[0].Add(_DragOptions[_SelectedTextBox].Name);
         }
         #region Move
         private void lstCategory2_DragDrop(object sender, DragEventArgs e)
@@ -325,8 +324,8 @@ namespace ExamEngine.CALDENIA
             {
                 lstCategory2.Items.Add(e.Data.GetData(DataFormats.Text));
                 _DragOptions[_SelectedTextBox].Text = "";
+                _SavedAnswer.CategoryAnswers[1].Add(e.Data.GetData(DataFormats.Text).ToString());
             }
-            _SavedAnswer.CategoryAnswers[1].Add(_DragOptions[_SelectedTextBox].Name);
         }
         #endregion
         #region Drop4
@@ -336,8 +335,8 @@ namespace ExamEngine.CALDENIA
             {
                 lstCategory4.Items.Add(e.Data.GetData(DataFormats.Text));
                 _DragOptions[_SelectedTextBox].Text = "";
+                _SavedAnswer.CategoryAnswers[3].Add(e.Data.GetData(DataFormats.Text).ToString());
             }
-            _SavedAnswer.CategoryAnswers[3].Add(_DragOptions[_SelectedTextBox].Name);
         }
         #endregion
         private void lstCategory1_DragEnter_1(object sender, DragEventArgs e)
@@ -367,6 +366,7 @@ namespace ExamEngine.CALDENIA
                     // The item's text is read before RemoveAt, because the selection is gone
                     // afterwards.
                     MoveBack(lstCategory1.Items[lstCategory1.SelectedIndex].ToString());
+                    _SavedAnswer.CategoryAnswers[0].Remove(lstCategory1.Items[lstCategory1.SelectedIndex].ToString());
                     lstCategory1.Items.RemoveAt(lstCategory1.SelectedIndex);
                 }
                 return;
@@ -376,6 +376,7 @@ namespace ExamEngine.CALDENIA
                 if (lstCategory2.SelectedIndex > -1)
                 {
                     MoveBack(lstCategory2.Items[lstCategory2.SelectedIndex].ToString());
+                    _SavedAnswer.CategoryAnswers[1].Remove(lstCategory2.Items[lstCategory2.SelectedIndex].ToString());
                     lstCategory2.Items.RemoveAt(lstCategory2.SelectedIndex);
                 }
                 return;
@@ -385,6 +386,7 @@ namespace ExamEngine.CALDENIA
                 if (lstCategory3.SelectedIndex > -1)
                 {
                     MoveBack(lstCategory3.Items[lstCategory3.SelectedIndex].ToString());
+                    _SavedAnswer.CategoryAnswers[2].Remove(lstCategory3.Items[lstCategory3.SelectedIndex].ToString());
                     lstCategory3.Items.RemoveAt(lstCategory3.SelectedIndex);
                 }
                 return;
@@ -394,14 +396,14 @@ namespace ExamEngine.CALDENIA
                 if (lstCategory4.SelectedIndex > -1)
                 {
                     MoveBack(lstCategory4.Items[lstCategory4.SelectedIndex].ToString());
+                    _SavedAnswer.CategoryAnswers[3].Remove(lstCategory4.Items[lstCategory4.SelectedIndex].ToString());
                     lstCategory4.Items.RemoveAt(lstCategory4.SelectedIndex);
                 }
                 return;
             }
         }
         /// <summary>
-        /// Refills the first blank non-heading TextBox in Controls order. This is not necessarily
-        /// the box the item came from.
+        /// Refills the blank option box the item came from.
         /// </summary>
         private void MoveBack(string _Value)
         { 
@@ -409,8 +411,8 @@ namespace ExamEngine.CALDENIA
             {
                 if (c is TextBox)
                 {
-                    // Excludes the txtCategory heading boxes by name.
-                    if (!c.Name.ToLower().Contains("category"))
+                    // Only option boxes hold their position in Tag; the heading boxes have none.
+                    if (c.Tag is int && _Questions[(int)c.Tag].QuestionText.Replace(Char.ConvertFromUtf32(0xFFFD), "") == _Value)
                     {
                         if (((TextBox)c).Text == "")
                         {

@@ -21,8 +21,8 @@ namespace ExamEngine.CALDENIA
             // question. CreateFileAll gets the question's type string first in each entry and uses
             // it to tell the two layouts apart.
             Examlist.Add(examEngine1.Tables["ExamBank"].Rows[0]["name"].ToString());
-            // Only "Multiple Choice" and "Drag-Drop" questions are collected. Questions of any
-            // other category, including "Fill", are left out of the full printout without notice.
+            // "Multiple Choice" and "Fill" questions are collected in the multiple choice layout,
+            // "Drag-Drop" ones in theirs. Questions of any other category are left out.
             for (int i = 0; i < examEngine1.Tables["Question"].Rows.Count; i++)
             {
                 QuestionList = new ArrayList();
@@ -32,7 +32,7 @@ namespace ExamEngine.CALDENIA
                 AnswerListkeyvalue = new ArrayList();
                 OptionListkeyvalue = new ArrayList();
                 string _CurrentQuestionId;
-                if (examEngine1.Tables["Question"].Rows[i]["Category"].ToString() == "Multiple Choice")
+                if (examEngine1.Tables["Question"].Rows[i]["Category"].ToString() == "Multiple Choice" || examEngine1.Tables["Question"].Rows[i]["Category"].ToString() == "Fill")
                 {
                     _CurrentQuestionId = examEngine1.Tables["Question"].Rows[i]["Question_Id"].ToString();
                     QuestionList.Add("Multiple Choice");
@@ -177,9 +177,8 @@ namespace ExamEngine.CALDENIA
 
                 // Both "Multiple Choice" and "Fill" questions go to CreateFile as QuestionType.MC.
                 // For Fill, QuestionList holds only four entries (bank name, category, text,
-                // options, correct answers less one), with no incorrect-answer list. The _IsPreset
-                // argument is never read, so ExamType.Preset is always passed.
-                wordDocument.CreateFile(QuestionList, QuestionType.MC, ExamType.Preset);
+                // options, correct answers less one), with no incorrect-answer list.
+                wordDocument.CreateFile(QuestionList, QuestionType.MC, _IsPreset ? ExamType.Preset : ExamType.Flash);
             }
             else
             {
@@ -207,7 +206,7 @@ namespace ExamEngine.CALDENIA
                 QuestionList.Add(AnswerListkeyvalue);
                 QuestionList.Add(OptionListkeyvalue);
                 QuestionList.Add(examEngine1.Tables["Question"].Select("Question_Id = " + _QuestionNumber.ToString())[0]["Explanation"].ToString());
-                wordDocument.CreateFile(QuestionList, QuestionType.DandD, ExamType.Preset);
+                wordDocument.CreateFile(QuestionList, QuestionType.DandD, _IsPreset ? ExamType.Preset : ExamType.Flash);
             }
         }
     }

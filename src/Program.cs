@@ -107,7 +107,8 @@ class AppWindow : Form
     [DllImport("user32.dll")]
     static extern bool SetWindowDisplayAffinity(IntPtr hWnd, uint affinity);
 
-    public Task Ready { get { return ready.Task; } }
+    // true once the view is configured, false when it could not start
+    public Task<bool> Ready { get { return ready.Task; } }
 
     public AppWindow(string startUrl)
     {
@@ -154,6 +155,7 @@ class AppWindow : Form
             MessageBox.Show(
                 "The app could not start its window: " + e.Message,
                 "BelvaZo");
+            ready.TrySetResult(false);
             Close();
             return;
         }
@@ -287,9 +289,10 @@ class AppWindow : Form
             // popup's content into it once NewWindow is set.
             AppWindow child = new AppWindow(null);
             child.Show();
-            // Ready completes only after the child's Start has configured its CoreWebView2, so
-            // NewWindow never receives null here.
-            await child.Ready;
+            // Ready gives true only after the child's Start has configured its CoreWebView2, so
+            // NewWindow never receives null here; when the child could not start, the request is
+            // left to WebView2.
+            if (!await child.Ready) return;
             e.NewWindow = child.Web.CoreWebView2;
             e.Handled = true;
         }

@@ -90,8 +90,8 @@ namespace ExamEngine.CALDENIA
         /// <param name="_Results"></param>
         public static void saveScore(ExamResult _Results, string examBankPath)
         {
-            // Any failure in reading, adding rows or writing is caught and dropped, so the score
-            // is lost silently and the caller is never told.
+            // Any failure in reading, adding rows or writing is caught and the user is told that
+            // the score was not saved.
             try
             {
 
@@ -153,8 +153,9 @@ namespace ExamEngine.CALDENIA
                 _SD.WriteXml(examBankPath + "\\" + _FileName);
 
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                MessageBox.Show("Your score could not be saved: " + e.Message, "Contoso Exam Center");
             }
         }//end saveScore()
 

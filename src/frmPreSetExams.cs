@@ -232,6 +232,8 @@ namespace ExamEngine.CALDENIA
             {
                 
                 DragandDropQuestion _DragandDrop = new DragandDropQuestion();      
+                // With its id set the control keeps its placements when Show Answer is cleared.
+                _DragandDrop.QuestionId = _CurrentQuestionId;
                 if (_CurrentQuestionIndex > -1 && _CurrentQuestionIndex < _AnswersSelected.Count)
                 {
                     _DragandDrop.SavedAnswer = (DragDropAnswerStructure)_AnswersSelected[_CurrentQuestionIndex];
@@ -270,7 +272,8 @@ namespace ExamEngine.CALDENIA
         #endregion
         private void button3_Click(object sender, EventArgs e)
         {
-            if (
+            // A timed exam whose time has run out ends without asking.
+            if (_ExamTime == 0 ||
                 MessageBox.Show("Are you sure you want to end the preset exam?  This cannot be reveresed.", 
                 "Contoso Exam Center", 
                 MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -321,8 +324,8 @@ namespace ExamEngine.CALDENIA
                     {
                         _AnswerID = ((ExamEngine.AnswersRow)_DataRow[0]).Answers_Id;
                         // A multiple-choice answer counts as correct when every keyed value for
-                        // the question appears among the selected values. The loop stops at the
-                        // first keyed value that is missing.
+                        // the question appears among the selected values, and nothing else is
+                        // selected. The loop stops at the first keyed value that is missing.
                         foreach (ExamEngine.AnswerRow _Row in (ExamEngine.AnswerRow[])examEngine1.Answer.Select("Answers_Id = " + _AnswerID))
                         {
                             if (!_AnswerStructure.AnswerValues.Contains(_Row.value))
@@ -330,6 +333,10 @@ namespace ExamEngine.CALDENIA
                                 _TempCorrect = false;
                                 break;
                             }
+                        }
+                        if (_AnswerStructure.AnswerValues.Count != examEngine1.Answer.Select("Answers_Id = " + _AnswerID).Length)
+                        {
+                            _TempCorrect = false;
                         }
                     }
                     _QuestionID = _AnswerStructure.QuestionId;
@@ -436,11 +443,12 @@ namespace ExamEngine.CALDENIA
             // One tick per second, since the timer interval is 1000 ms.
             _ExamTime--;
             lblTime.Text = GetTimeString();
-            // Stopping at zero keeps the countdown from going negative.
+            // Stopping at zero keeps the countdown from going negative; the exam then ends.
             if (_ExamTime == 0)
             {
                 _examTimer.Stop();
                 MessageBox.Show("Exam is complete. Please take the time to review your results", "Exam Center");
+                button3_Click(null, null);
             }
         }
         private string GetTimeString()
@@ -522,7 +530,9 @@ namespace ExamEngine.CALDENIA
                     DragDropAnswerStructure _DragDrop = new DragDropAnswerStructure();
                     _DragDrop.QuestionId = _CurrentQuestionId;
                     _DragDrop.CategoryAnswers = new List<List<string>>();
-                    foreach (Control _Cont in this.panel3.Controls[0].Controls)
+                    // By name, lstCategory1 to 4, so list n belongs to heading n as the control
+                    // numbers its answers.
+                    foreach (Control _Cont in this.panel3.Controls[0].Controls.Cast<Control>().OrderBy(_Control => _Control.Name))
                     {
                         if (_Cont is ListBox && _Cont.Tag != null)
                         {
@@ -623,6 +633,7 @@ namespace ExamEngine.CALDENIA
                 _InstructionsPopup.Instruction = InstructionType.DragandDrop;
             }
             _InstructionsPopup.ShowDialog();
+            _InstructionsPopup.Dispose();
         }
         private void chkShowAnswer_CheckedChanged(object sender, EventArgs e)
         {           

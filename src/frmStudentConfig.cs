@@ -598,13 +598,11 @@ namespace ExamEngine.CALDENIA
             _CombinedXMLDocument.XmlResolver = null;
             XmlDocument _tmpXMLDocument = new XmlDocument();
             int b = 0;
-            // Files are picked by a case-insensitive substring test on the full path from
-            // GetFiles, so a directory path containing "preset" or "flash" matches every file in
-            // it.
+            // Files are picked by a case-insensitive substring test on the file name.
             string _examType = _ExamType == ExamType.Preset ? "preset" : "flash";
             foreach (string _files in Directory.GetFiles(_ExamDirectory))
             {
-                if (_files.ToLower().Contains(_examType))
+                if (Path.GetFileName(_files).ToLower().Contains(_examType))
                 {
                     // The first matching file becomes the base document. Its load is outside the
                     // try, so a bad first file throws out of this method.
@@ -643,7 +641,8 @@ namespace ExamEngine.CALDENIA
                                             // category i of this file goes into category i of the
                                             // combined document, into its first child group. A
                                             // category index beyond the combined count is imported
-                                            // whole.
+                                            // whole, once, and the loops go on to the next
+                                            // category.
                                             if (i <= _CombinedXMLDocument.ChildNodes[1].LastChild.ChildNodes.Count - 1)
                                             {
                                                 XmlNode _tmp1 = _CombinedXMLDocument.ImportNode(_QuestionNode, true);
@@ -653,6 +652,8 @@ namespace ExamEngine.CALDENIA
                                             {
                                                 XmlNode _tmp1 = _CombinedXMLDocument.ImportNode(_tmpXMLDocument.ChildNodes[1].LastChild.ChildNodes[i], true);
                                                 _CombinedXMLDocument.ChildNodes[1].LastChild.AppendChild(_tmp1);
+                                                j = _tmpXMLDocument.ChildNodes[1].LastChild.ChildNodes[i].ChildNodes.Count;
+                                                break;
                                             }
                                         }
                                     }
@@ -689,14 +690,14 @@ namespace ExamEngine.CALDENIA
         }
 
         /// <summary>
-        /// Text that does not parse as Int16, including zero, becomes 0. A value above Total is
+        /// Text that does not parse as Int16, and zero or less, becomes 0. A value above Total is
         /// clamped to it, so with Total 12, "20" becomes 12 and "abc" becomes 0.
         /// </summary>
         private void dgvCategorySelection_RowValidating(object sender, DataGridViewCellCancelEventArgs e)
         {
             Int16 _tmp;
             Int16.TryParse(dgvCategorySelection.Rows[e.RowIndex].Cells[0].Value.ToString(), out _tmp);
-            if (_tmp == 0)
+            if (_tmp <= 0)
                 dgvCategorySelection.Rows[e.RowIndex].Cells[0].Value = 0;
             else if (Convert.ToInt16(dgvCategorySelection.Rows[e.RowIndex].Cells[0].Value) > Convert.ToInt16(dgvCategorySelection.Rows[e.RowIndex].Cells[1].Value))
                 dgvCategorySelection.Rows[e.RowIndex].Cells[0].Value = dgvCategorySelection.Rows[e.RowIndex].Cells[1].Value;
@@ -739,9 +740,10 @@ namespace ExamEngine.CALDENIA
                     int _QuestionId = ((ExamEngine.QuestionsRow)examEngine1.Questions.Select("QuestionCategory_Id = " + _QuestionCategoryID.ToString())[0]).Questions_Id;
                     ExamEngine.QuestionRow[] _QuestionRows = (ExamEngine.QuestionRow[])examEngine1.Question.Select("Questions_Id = " + _QuestionId.ToString());
                     // The selection is turned into a removal count. For 10 questions with 4
-                    // selected, 6 are removed at random; with 0 selected, all 10 are removed.
+                    // selected, 6 are removed at random; with 0 or fewer selected, all 10 are
+                    // removed.
                     int _NumberRemove = _QuestionRows.Count() - _Count;
-                    if (_NumberRemove == _QuestionRows.Count())
+                    if (_NumberRemove >= _QuestionRows.Count())
                     {
                         foreach (ExamEngine.QuestionRow _Row in _QuestionRows)
                         {

@@ -47,6 +47,28 @@ namespace ExamEngine.CALDENIA.Tests
         }
 
         [Fact]
+        public void ALaterFileWithAnExtraCategoryAddsItsQuestionsOnceAndANegativeCountTakesNone()
+        {
+            string _Folder = Helpers.TempFolder();
+            File.WriteAllText(Path.Combine(_Folder, "a_preset.xml"), "");
+            File.WriteAllText(Path.Combine(_Folder, "b_preset.xml"), "");
+            // The first file in the folder's own order is the base of the merge.
+            string[] _Files = Directory.GetFiles(_Folder);
+            string _Base = File.ReadAllText(Path.Combine(Helpers.SampleBank, "NetworkBasics_Preset_A.xml"));
+            File.WriteAllText(_Files[0], _Base.Substring(0, _Base.IndexOf("<QuestionCategory name=\"Protocols\">")) + "</ExamBank></ExamEngine>");
+            File.Copy(Path.Combine(Helpers.SampleBank, "NetworkBasics_Preset_B.xml"), _Files[1], true);
+            Helpers.Child<frmExamTypeSelection>(_MDIBase).ExamDirectory = _Folder;
+
+            frmStudentConfig _Config = Helpers.Configure(_MDIBase, "lnkPreset_LinkClicked");
+            DataGridView _Grid = Helpers.Field<DataGridView>(_Config, "dgvCategorySelection");
+            Assert.Equal(new object[] { 3, 2 }, new[] { _Grid.Rows[0].Cells[1].Value, _Grid.Rows[1].Cells[1].Value });
+
+            _Grid.Rows[1].Cells[0].Value = "-1";
+            Helpers.Click(_Config, "dgvCategorySelection_RowValidating", new DataGridViewCellCancelEventArgs(0, 1));
+            Assert.Equal(0, _Grid.Rows[1].Cells[0].Value);
+        }
+
+        [Fact]
         public void AnEmptyBankFolderNameAsksForAnExamBank()
         {
             using (Dialogs _Dialogs = new Dialogs("OK"))
@@ -136,6 +158,38 @@ namespace ExamEngine.CALDENIA.Tests
         }
 
         [Fact]
+        public void DragAndDropPlacementsSurviveShowAnswerRemovalAndRevisits()
+        {
+            frmPreSetExams _Exam = Helpers.BeginPreset(_MDIBase, 0, 3);
+            CheckBox _Show = Helpers.Field<CheckBox>(_Exam, "chkShowAnswer");
+            Control _Sort = Helpers.GoTo(_Exam, "Sort");
+            ListBox _Tcp = Helpers.Field<ListBox>(_Sort, "lstCategory1");
+            Helpers.Drop(_Sort, "lstCategory1_DragDrop_1", "SSH");
+            Helpers.Drop(_Sort, "lstCategory1_DragDrop_1", "SSH");
+            Helpers.Drop(_Sort, "lstCategory1_DragDrop_1", "HTTP");
+            Helpers.Drop(_Sort, "lstCategory2_DragDrop", "DHCP");
+            _Show.Checked = true;
+            _Show.Checked = false;
+            Assert.Equal(new object[] { "SSH", "HTTP" }, _Tcp.Items.Cast<object>());
+
+            _Tcp.Focus();
+            _Tcp.SelectedIndex = 0;
+            Helpers.Click(_Sort, "removeToolStripMenuItem_Click");
+            Assert.Equal(new[] { "", "", "SSH" }, Helpers.Field<List<TextBox>>(_Sort, "_DragOptions").Select(_Box => _Box.Text));
+            _Show.Checked = true;
+            _Show.Checked = false;
+            Assert.Equal(new object[] { "HTTP" }, _Tcp.Items.Cast<object>());
+
+            Helpers.GoTo(_Exam, "Which two");
+            _Sort = Helpers.GoTo(_Exam, "Sort");
+            Helpers.Drop(_Sort, "lstCategory2_DragDrop", "SSH");
+            _Show.Checked = true;
+            _Show.Checked = false;
+            Assert.Equal(new object[] { "HTTP" }, Helpers.Field<ListBox>(_Sort, "lstCategory1").Items.Cast<object>());
+            Assert.Equal(new object[] { "DHCP", "SSH" }, Helpers.Field<ListBox>(_Sort, "lstCategory2").Items.Cast<object>());
+        }
+
+        [Fact]
         public void TheTimedExamCountsDownFromNinetyMinutes()
         {
             frmPreSetExams _Exam = new frmPreSetExams();
@@ -149,12 +203,22 @@ namespace ExamEngine.CALDENIA.Tests
             Assert.False(Helpers.Field<CheckBox>(_Exam, "chkShowAnswer").Visible);
             Helpers.Click(_Exam, "_examTimer_Tick");
             Assert.Equal("Time Remaining: 01:29:59", _Time.Text);
+
+            using (Dialogs _Dialogs = new Dialogs("OK"))
+            {
+                for (int i = 0; i < 5399; i++)
+                    Helpers.Click(_Exam, "_examTimer_Tick");
+                Assert.Equal(new[] { "Exam is complete. Please take the time to review your results" }, _Dialogs.Texts);
+            }
+            Assert.Null(Helpers.Child<frmPreSetExams>(_MDIBase));
+            Assert.Equal("Time Taken: 01:30:00", Helpers.Field<Label>(Helpers.Child<frmResults>(_MDIBase), "lblTime").Text);
         }
 
         [Fact]
         public void EndMarksTheExamShowsTheResultsAndSavesTheScore()
         {
-            frmPreSetExams _Exam = Helpers.BeginPreset(_MDIBase, 0, 3);
+            frmPreSetExams _Exam = Helpers.BeginPreset(_MDIBase, 3, 3);
+            Helpers.Tick(Helpers.GoTo(_Exam, "Which connector"), "A", "B", "C");
             Helpers.Tick(Helpers.GoTo(_Exam, "Which two"), "A", "C");
             Helpers.Tick(Helpers.GoTo(_Exam, "Which port"), "A");
             Helpers.Field<CheckBox>(_Exam, "chkReviewItem").Checked = true;
@@ -165,8 +229,9 @@ namespace ExamEngine.CALDENIA.Tests
             frmResults _Results = Helpers.Child<frmResults>(_MDIBase);
             Assert.Null(Helpers.Child<frmPreSetExams>(_MDIBase));
             Assert.Equal(1, _Results.Result.UserScore);
-            Assert.Equal("Score: 1 of 3", Helpers.Field<Label>(_Results, "lblScore").Text);
+            Assert.Equal("Score: 1 of 6", Helpers.Field<Label>(_Results, "lblScore").Text);
             DataGridView _Breakdown = Helpers.Field<DataGridView>(_Results, "dgvBreakdown");
+            Assert.Equal(new object[] { "Cabling", 3, 0 }, new[] { _Breakdown.Rows[0].Cells[0].Value, _Breakdown.Rows[0].Cells[1].Value, _Breakdown.Rows[0].Cells[2].Value });
             Assert.Equal(new object[] { "Protocols", 3, 1 }, new[] { _Breakdown.Rows[1].Cells[0].Value, _Breakdown.Rows[1].Cells[1].Value, _Breakdown.Rows[1].Cells[2].Value });
             Assert.Equal("Which port does HTTPS listen on by default?   Your answer: A", Helpers.Field<ListBox>(_Results, "lstReview").Items[0]);
             DataTable _Users = ResultsManipulation.loadScore(_MDIBase.UserName, _Bank).Tables["User"];

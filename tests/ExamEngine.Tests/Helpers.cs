@@ -45,11 +45,11 @@ namespace ExamEngine.CALDENIA.Tests
             return (T)_Object.GetType().GetField(_Name, Private).GetValue(_Object);
         }
 
-        public static void Click(object _Object, string _Handler)
+        public static void Click(object _Object, string _Handler, EventArgs _Args = null)
         {
             try
             {
-                _Object.GetType().GetMethod(_Handler, Private).Invoke(_Object, new object[] { null, null });
+                _Object.GetType().GetMethod(_Handler, Private).Invoke(_Object, new object[] { null, _Args });
             }
             catch (TargetInvocationException e)
             {
@@ -98,6 +98,16 @@ namespace ExamEngine.CALDENIA.Tests
             while (Field<int>(_Exam, "_CurrentQuestionIndex") != _Target)
                 Click(_Exam, Field<int>(_Exam, "_CurrentQuestionIndex") < _Target ? "button2_Click" : "button1_Click");
             return Field<Panel>(_Exam, "panel3").Controls[0];
+        }
+
+        // Drops _Text on a list through its DragDrop handler, as a drag from the option box holding
+        // that text does; text that no box holds comes as from another program.
+        public static void Drop(Control _Question, string _Handler, string _Text)
+        {
+            int _Box = Field<List<TextBox>>(_Question, "_DragOptions").FindIndex(_Option => _Option.Text == _Text);
+            if (_Box > -1)
+                _Question.GetType().GetField("_SelectedTextBox", Private).SetValue(_Question, _Box);
+            Click(_Question, _Handler, new DragEventArgs(new DataObject(DataFormats.Text, _Text), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
         }
 
         public static void Tick(Control _Parent, params string[] _Keys)

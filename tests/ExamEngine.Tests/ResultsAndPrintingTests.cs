@@ -35,6 +35,13 @@ namespace ExamEngine.CALDENIA.Tests
             Assert.Equal(new[] { "1", "3" }, new[] { _Users[0]["score"], _Users[1]["score"] });
             DataRow[] _Categories = _Users[1].GetChildRows("User_Category");
             Assert.Equal(new[] { "Cabling", "1", "Protocols", "2" }, new[] { _Categories[0]["name"], _Categories[0]["Score"], _Categories[1]["name"], _Categories[1]["Score"] });
+
+            File.WriteAllText(Path.Combine(_Bank, "UserResults.XML"), "<UserResults>");
+            using (Dialogs _Dialogs = new Dialogs("OK"))
+            {
+                ResultsManipulation.saveScore(Attempt(2), _Bank);
+                Assert.StartsWith("Your score could not be saved", Assert.Single(_Dialogs.Texts));
+            }
         }
 
         [Fact]
@@ -75,8 +82,10 @@ namespace ExamEngine.CALDENIA.Tests
         public void PrintExamSendsEveryQuestionWithItsAnswersToWord()
         {
             File.Delete(_Document);
+            ExamEngine _Engine = Helpers.LoadBankFile("NetworkBasics_Preset_B.xml");
+            _Engine.Question[0]["Category"] = "Fill";
 
-            PrintingControl.PrintExam(Helpers.LoadBankFile("NetworkBasics_Preset_B.xml"));
+            PrintingControl.PrintExam(_Engine);
 
             string _Text = File.ReadAllText(_Document);
             Assert.StartsWith("Network Basics" + Environment.NewLine, _Text);
