@@ -99,8 +99,8 @@ namespace ExamEngine.CALDENIA
             this.lstCategory3.Size = new System.Drawing.Size(227, 82);
             this.lstCategory3.TabIndex = 15;
             this.lstCategory3.Visible = false;
-            this.lstCategory3.DragDrop += new System.Windows.Forms.DragEventHandler(this.lstCategory1_DragDrop);
-            this.lstCategory3.DragEnter += new System.Windows.Forms.DragEventHandler(this.lstCategory1_DragEnter);
+            this.lstCategory3.DragDrop += new System.Windows.Forms.DragEventHandler(this.lstCategory3_DragDrop);
+            this.lstCategory3.DragEnter += new System.Windows.Forms.DragEventHandler(this.lstCategory3_DragEnter);
             // 
             // contextMenuStrip1
             // 
@@ -128,8 +128,8 @@ namespace ExamEngine.CALDENIA
             this.lstCategory1.Size = new System.Drawing.Size(227, 82);
             this.lstCategory1.TabIndex = 16;
             this.lstCategory1.Visible = false;
-            this.lstCategory1.DragDrop += new System.Windows.Forms.DragEventHandler(this.lstCategory1_DragDrop_1);
-            this.lstCategory1.DragEnter += new System.Windows.Forms.DragEventHandler(this.lstCategory1_DragEnter_1);
+            this.lstCategory1.DragDrop += new System.Windows.Forms.DragEventHandler(this.lstCategory1_DragDrop);
+            this.lstCategory1.DragEnter += new System.Windows.Forms.DragEventHandler(this.lstCategory1_DragEnter);
             // 
             // lstCategory4
             // 
@@ -144,7 +144,7 @@ namespace ExamEngine.CALDENIA
             this.lstCategory4.TabIndex = 17;
             this.lstCategory4.Visible = false;
             this.lstCategory4.DragDrop += new System.Windows.Forms.DragEventHandler(this.lstCategory4_DragDrop);
-            this.lstCategory4.DragEnter += new System.Windows.Forms.DragEventHandler(this.lstCategory1_DragEnter_1);
+            this.lstCategory4.DragEnter += new System.Windows.Forms.DragEventHandler(this.lstCategory1_DragEnter);
             // 
             // lstCategory2
             // 
@@ -159,7 +159,7 @@ namespace ExamEngine.CALDENIA
             this.lstCategory2.TabIndex = 18;
             this.lstCategory2.Visible = false;
             this.lstCategory2.DragDrop += new System.Windows.Forms.DragEventHandler(this.lstCategory2_DragDrop);
-            this.lstCategory2.DragEnter += new System.Windows.Forms.DragEventHandler(this.lstCategory1_DragEnter_1);
+            this.lstCategory2.DragEnter += new System.Windows.Forms.DragEventHandler(this.lstCategory1_DragEnter);
             // 
             // DragandDropQuestion
             // 

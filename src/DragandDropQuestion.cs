@@ -277,7 +277,7 @@ namespace ExamEngine.CALDENIA
                 DoDragDrop(txt.Text, DragDropEffects.Copy | DragDropEffects.Move);
             }
         }
-        private void lstCategory1_DragEnter(object sender, DragEventArgs e)
+        private void lstCategory3_DragEnter(object sender, DragEventArgs e)
         {
             // Only text data can be dropped, and it is always shown as a copy.
             if (e.Data.GetDataPresent(DataFormats.Text))
@@ -290,11 +290,10 @@ namespace ExamEngine.CALDENIA
             }
         }
         /// <summary>
-        /// This handler is wired to lstCategory3's DragDrop, so it fills lstCategory3 and records
-        /// into CategoryAnswers[2]. Each drop handler's answer index must follow the list it is
-        /// attached to in the designer, not its method name.
+        /// Fills lstCategory3 and records into CategoryAnswers[2]; each drop handler's answer
+        /// index follows its list.
         /// </summary>
-        private void lstCategory1_DragDrop(object sender, DragEventArgs e)
+        private void lstCategory3_DragDrop(object sender, DragEventArgs e)
         {
 
             // Duplicates are detected by text. The source box is only blanked, and the text only
@@ -308,7 +307,7 @@ namespace ExamEngine.CALDENIA
                 
             }
         }
-        private void lstCategory1_DragDrop_1(object sender, DragEventArgs e)
+        private void lstCategory1_DragDrop(object sender, DragEventArgs e)
         {
             if (!(lstCategory1.Items.Contains(e.Data.GetData(DataFormats.Text))))
             {
@@ -339,7 +338,7 @@ namespace ExamEngine.CALDENIA
             }
         }
         #endregion
-        private void lstCategory1_DragEnter_1(object sender, DragEventArgs e)
+        private void lstCategory1_DragEnter(object sender, DragEventArgs e)
         {
             if (e.Data.GetDataPresent(DataFormats.Text))
             {

@@ -164,9 +164,9 @@ namespace ExamEngine.CALDENIA.Tests
             CheckBox _Show = Helpers.Field<CheckBox>(_Exam, "chkShowAnswer");
             Control _Sort = Helpers.GoTo(_Exam, "Sort");
             ListBox _Tcp = Helpers.Field<ListBox>(_Sort, "lstCategory1");
-            Helpers.Drop(_Sort, "lstCategory1_DragDrop_1", "SSH");
-            Helpers.Drop(_Sort, "lstCategory1_DragDrop_1", "SSH");
-            Helpers.Drop(_Sort, "lstCategory1_DragDrop_1", "HTTP");
+            Helpers.Drop(_Sort, "lstCategory1_DragDrop", "SSH");
+            Helpers.Drop(_Sort, "lstCategory1_DragDrop", "SSH");
+            Helpers.Drop(_Sort, "lstCategory1_DragDrop", "HTTP");
             Helpers.Drop(_Sort, "lstCategory2_DragDrop", "DHCP");
             _Show.Checked = true;
             _Show.Checked = false;
