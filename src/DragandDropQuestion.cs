@@ -256,9 +256,9 @@ namespace ExamEngine.CALDENIA
             {
                 if (c is TextBox)
                 {
-                    if (((TextBox)c).Text == _Value)
+                    if (c.Text == _Value)
                     {
-                        ((TextBox)c).Text = "";
+                        c.Text = "";
                     }
                 }
             }
@@ -413,9 +413,9 @@ namespace ExamEngine.CALDENIA
                     // Only option boxes hold their position in Tag; the heading boxes have none.
                     if (c.Tag is int && _Questions[(int)c.Tag].QuestionText.Replace(Char.ConvertFromUtf32(0xFFFD), "") == _Value)
                     {
-                        if (((TextBox)c).Text == "")
+                        if (c.Text == "")
                         {
-                            ((TextBox)c).Text = _Value;
+                            c.Text = _Value;
                             break;
                         }
                     }

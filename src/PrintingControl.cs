@@ -43,7 +43,7 @@ namespace ExamEngine.CALDENIA
                     // printout.
                     QuestionList.Add(examEngine1.Tables["QuestionCategory"].Select("QuestionCategory_Id = " + examEngine1.Tables["Questions"].Select("Questions_Id = " + examEngine1.Tables["Question"].Rows[i]["Questions_Id"].ToString())[0]["QuestionCategory_Id"])[0]["name"].ToString());
                     QuestionList.Add(examEngine1.Tables["Question"].Rows[i]["QuestionText"].ToString());
-                    foreach (DataRow Options in examEngine1.Tables["Option"].Select("Options_Id = " + examEngine1.Tables["Options"].Select("Question_Id = " + _CurrentQuestionId.ToString())[0]["Options_Id"].ToString()))
+                    foreach (DataRow Options in examEngine1.Tables["Option"].Select("Options_Id = " + examEngine1.Tables["Options"].Select("Question_Id = " + _CurrentQuestionId)[0]["Options_Id"].ToString()))
                     {
                         // Column 0 of an Option row is used as its label and column 1 as its text,
                         // giving for example "A. Paris". This depends on the column order in the
@@ -57,7 +57,7 @@ namespace ExamEngine.CALDENIA
                     // the loop is swallowed the same way, which can leave a partly filled list.
                     try
                     {
-                        foreach (var answer in examEngine1.Tables["Answer"].Select("Answers_Id = " + examEngine1.Tables["Answers"].Select("Question_Id = " + _CurrentQuestionId.ToString())[0]["Answers_Id"].ToString()))
+                        foreach (var answer in examEngine1.Tables["Answer"].Select("Answers_Id = " + examEngine1.Tables["Answers"].Select("Question_Id = " + _CurrentQuestionId)[0]["Answers_Id"].ToString()))
                         {
                             // In Answer rows the label is column 1 and the text column 2. Column 0
                             // is read separately as the drag-drop key below.
@@ -68,7 +68,7 @@ namespace ExamEngine.CALDENIA
                     QuestionList.Add(AvailableAnswersList);
                     try
                     {
-                        foreach (var answer in examEngine1.Tables["Incorrect"].Select("IncorrectAnswers_Id = " + examEngine1.Tables["IncorrectAnswers"].Select("Question_Id = " + _CurrentQuestionId.ToString())[0]["IncorrectAnswers_Id"].ToString()))
+                        foreach (var answer in examEngine1.Tables["Incorrect"].Select("IncorrectAnswers_Id = " + examEngine1.Tables["IncorrectAnswers"].Select("Question_Id = " + _CurrentQuestionId)[0]["IncorrectAnswers_Id"].ToString()))
                         {
                             IncorrectAnswersList.Add(answer.ItemArray.ElementAt(0).ToString() + ". " + answer.ItemArray.ElementAt(1).ToString());
                         }
@@ -84,16 +84,16 @@ namespace ExamEngine.CALDENIA
                     // Unlike the multiple choice branch, this looks up the question row again by
                     // Question_Id rather than using Rows[i]. If Question_Id values are duplicated,
                     // the first match wins, which may be a different row.
-                    QuestionList.Add(examEngine1.Tables["QuestionCategory"].Select("QuestionCategory_Id = " + examEngine1.Tables["Questions"].Select("Questions_Id = " + examEngine1.Tables["Question"].Select("Question_Id = " + _CurrentQuestionId.ToString())[0]["Questions_Id"].ToString())[0]["QuestionCategory_Id"])[0]["name"].ToString());
+                    QuestionList.Add(examEngine1.Tables["QuestionCategory"].Select("QuestionCategory_Id = " + examEngine1.Tables["Questions"].Select("Questions_Id = " + examEngine1.Tables["Question"].Select("Question_Id = " + _CurrentQuestionId)[0]["Questions_Id"].ToString())[0]["QuestionCategory_Id"])[0]["name"].ToString());
                     QuestionList.Add(examEngine1.Tables["Question"].Select("Question_Id = " + _CurrentQuestionId)[0]["QuestionText"].ToString());
-                    foreach (var options in examEngine1.Tables["Option"].Select("Options_Id = " + examEngine1.Tables["Options"].Select("Question_Id = " + _CurrentQuestionId.ToString())[0]["Options_Id"].ToString()))
+                    foreach (var options in examEngine1.Tables["Option"].Select("Options_Id = " + examEngine1.Tables["Options"].Select("Question_Id = " + _CurrentQuestionId)[0]["Options_Id"].ToString()))
                     {
                         OptionList.Add((options.ItemArray.ElementAt(0)).ToString() + ". " + options.ItemArray.ElementAt(1).ToString());
                     }
                     QuestionList.Add(OptionList);
                     // No try/catch is used here, so a drag-drop question with no Answers row
                     // throws and stops the entire exam printout.
-                    foreach (var Answers in examEngine1.Tables["Answer"].Select("Answers_Id = " + examEngine1.Tables["Answers"].Select("Question_Id = " + _CurrentQuestionId.ToString())[0]["Answers_Id"].ToString()))
+                    foreach (var Answers in examEngine1.Tables["Answer"].Select("Answers_Id = " + examEngine1.Tables["Answers"].Select("Question_Id = " + _CurrentQuestionId)[0]["Answers_Id"].ToString()))
                     {
                         // AnswerListkeyvalue and OptionListkeyvalue are filled in the same loop,
                         // so index n of each refers to the same Answer row. Keep them in step,
@@ -104,7 +104,7 @@ namespace ExamEngine.CALDENIA
 
                     QuestionList.Add(AnswerListkeyvalue);
                     QuestionList.Add(OptionListkeyvalue);
-                    QuestionList.Add(examEngine1.Tables["Question"].Select("Question_Id = " + _CurrentQuestionId.ToString())[0]["Explanation"].ToString());
+                    QuestionList.Add(examEngine1.Tables["Question"].Select("Question_Id = " + _CurrentQuestionId)[0]["Explanation"].ToString());
                     Examlist.Add(QuestionList);
                 }
             }

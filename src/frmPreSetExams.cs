@@ -326,7 +326,7 @@ namespace ExamEngine.CALDENIA
                         // A multiple-choice answer counts as correct when every keyed value for
                         // the question appears among the selected values, and nothing else is
                         // selected. The loop stops at the first keyed value that is missing.
-                        foreach (ExamEngine.AnswerRow _Row in (ExamEngine.AnswerRow[])examEngine1.Answer.Select("Answers_Id = " + _AnswerID))
+                        foreach (ExamEngine.AnswerRow _Row in examEngine1.Answer.Select("Answers_Id = " + _AnswerID))
                         {
                             if (!_AnswerStructure.AnswerValues.Contains(_Row.value))
                             {
@@ -362,7 +362,7 @@ namespace ExamEngine.CALDENIA
                             // Single quotes are doubled because the heading sits inside a quoted
                             // DataTable.Select literal. A heading containing an apostrophe would
                             // otherwise break the filter expression.
-                            foreach (ExamEngine.AnswerRow _Row in (ExamEngine.AnswerRow[])examEngine1.Answer.Select("ColumnCategory = '" + _Category[0].Replace("'", "''") + "' AND Answers_Id = " + _AnswerID))
+                            foreach (ExamEngine.AnswerRow _Row in examEngine1.Answer.Select("ColumnCategory = '" + _Category[0].Replace("'", "''") + "' AND Answers_Id = " + _AnswerID))
                             {
                                 if (!_Category.Contains(_Row.Answer_Text))
                                 {
@@ -571,7 +571,7 @@ namespace ExamEngine.CALDENIA
                 GetReview();
                 GetAnswers();
                 _CurrentQuestionIndex--;
-                lblQuestions.Text = "Question " + ((int)(_CurrentQuestionIndex + 1)).ToString() + " of " + examEngine1.Question.Count.ToString();
+                lblQuestions.Text = "Question " + (_CurrentQuestionIndex + 1).ToString() + " of " + examEngine1.Question.Count.ToString();
                 LoadQuestions();
 
                 // Restores the review checkbox for the question now shown.
@@ -598,7 +598,7 @@ namespace ExamEngine.CALDENIA
                 GetReview();
                 GetAnswers();
                 _CurrentQuestionIndex++;
-                lblQuestions.Text = "Question " + ((int)(_CurrentQuestionIndex + 1)).ToString() + " of " + examEngine1.Question.Count.ToString();
+                lblQuestions.Text = "Question " + (_CurrentQuestionIndex + 1).ToString() + " of " + examEngine1.Question.Count.ToString();
                 LoadQuestions();
 
                 if (_ReviewMarked.Contains(_CurrentQuestionId))
