@@ -597,23 +597,23 @@ namespace ExamEngine.CALDENIA
             XmlDocument _CombinedXMLDocument = new XmlDocument();
             _CombinedXMLDocument.XmlResolver = null;
             XmlDocument _tmpXMLDocument = new XmlDocument();
-            int b = 0;
+            int _BaseDocuments = 0;
             // Files are picked by a case-insensitive substring test on the file name.
             string _examType = _ExamType == ExamType.Preset ? "preset" : "flash";
-            foreach (string _files in Directory.GetFiles(_ExamDirectory))
+            foreach (string _File in Directory.GetFiles(_ExamDirectory))
             {
-                if (Path.GetFileName(_files).ToLower().Contains(_examType))
+                if (Path.GetFileName(_File).ToLower().Contains(_examType))
                 {
                     // The first matching file becomes the base document. Its load is outside the
                     // try, so a bad first file throws out of this method.
-                    if (b == 0)
+                    if (_BaseDocuments == 0)
                     {
-                        _CombinedXMLDocument.Load(_files);
+                        _CombinedXMLDocument.Load(_File);
                         // Assumes the root element is the second top-level node, as with a leading
                         // XML declaration, and that its last child has at least two attributes.
                         // The same rename is applied to each merged file.
                         _CombinedXMLDocument.ChildNodes[1].LastChild.Attributes[1].Value = "Full Exam";
-                        b++;
+                        _BaseDocuments++;
                     }
                     else
                     {
@@ -624,13 +624,13 @@ namespace ExamEngine.CALDENIA
                         {
                             _tmpXMLDocument = new XmlDocument();
                             _tmpXMLDocument.XmlResolver = null;
-                            _tmpXMLDocument.Load(_files);
+                            _tmpXMLDocument.Load(_File);
                             _tmpXMLDocument.ChildNodes[1].LastChild.Attributes[1].Value = "Full Exam";
 
                             if (_CombinedXMLDocument != null && _tmpXMLDocument != null)
                             {
-                                int _QustionCategory = _tmpXMLDocument.ChildNodes[1].LastChild.ChildNodes.Count;
-                                for (int i = 0; i < _QustionCategory; i++)
+                                int _QuestionCategoryCount = _tmpXMLDocument.ChildNodes[1].LastChild.ChildNodes.Count;
+                                for (int i = 0; i < _QuestionCategoryCount; i++)
                                 {
                                     for (int j = 0; j < _tmpXMLDocument.ChildNodes[1].LastChild.ChildNodes[i].ChildNodes.Count; j++)
                                     {
