@@ -284,7 +284,7 @@ namespace ExamEngine.CALDENIA
                 GetAnswers();                
                 frmResults _Results = new frmResults();
                 _Results.IsTimedExam = _IsFullExam;
-                _Results.eengine = _ExamEngine;
+                _Results.eEngine = _ExamEngine;
                 _Results.Result = MarkExam();
                 _Results.UserAnswer = _AnswersSelected;
                 _Results.ReviewQuestions = _ReviewMarked;

@@ -28,7 +28,7 @@ namespace ExamEngine.CALDENIA
             }
         }
 
-        public ExamEngine eengine
+        public ExamEngine eEngine
         {
             get
             {
