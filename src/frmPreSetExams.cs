@@ -146,13 +146,13 @@ namespace ExamEngine.CALDENIA
                 _AnswerStructure.AnswerValues = new List<string>();
                 foreach (DataRow item in examEngine1.Answer.Select("Answers_Id = " + _AnswerId))
                 {
-                    ExamEngine.AnswerRow _OptionRow = (ExamEngine.AnswerRow)item;
+                    ExamEngine.AnswerRow _AnswerRow = (ExamEngine.AnswerRow)item;
                     QuestionStructure _QuestionStructure = new QuestionStructure();
-                    _QuestionStructure.AnswerKey = _OptionRow.ColumnCategory == null ? "" : _OptionRow.ColumnCategory;
-                    _QuestionStructure.QuestionText = _OptionRow.Answer_Text;
+                    _QuestionStructure.AnswerKey = _AnswerRow.ColumnCategory == null ? "" : _AnswerRow.ColumnCategory;
+                    _QuestionStructure.QuestionText = _AnswerRow.Answer_Text;
                     _QuestionList.Add(_QuestionStructure);
-                    _AnswerStructure.AnswerText.Add(_OptionRow.Answer_Text);
-                    _AnswerStructure.AnswerValues.Add(_OptionRow.ColumnCategory);
+                    _AnswerStructure.AnswerText.Add(_AnswerRow.Answer_Text);
+                    _AnswerStructure.AnswerValues.Add(_AnswerRow.ColumnCategory);
 
                 }
                 // Entries are appended only on the first visit to an index. Navigation starts at 0
@@ -191,19 +191,19 @@ namespace ExamEngine.CALDENIA
 
                 foreach (DataRow item in examEngine1.Answer.Select("Answers_Id = " + _AnswerId))
                 {
-                    ExamEngine.AnswerRow _OptionRow = (ExamEngine.AnswerRow)item;
+                    ExamEngine.AnswerRow _AnswerRow = (ExamEngine.AnswerRow)item;
                     _Answer.QuestionId = _CurrentQuestionId;
-                    _Answer.AnswerText.Add(_OptionRow.IsAnswer_TextNull() ? "" : _OptionRow.Answer_Text);
-                    _Answer.AnswerValues.Add(_OptionRow.IsvalueNull() ? "" : _OptionRow.value);
+                    _Answer.AnswerText.Add(_AnswerRow.IsAnswer_TextNull() ? "" : _AnswerRow.Answer_Text);
+                    _Answer.AnswerValues.Add(_AnswerRow.IsvalueNull() ? "" : _AnswerRow.value);
 
                 }
 
                 foreach (DataRow item in examEngine1.Incorrect.Select("IncorrectAnswers_Id = " + _IncorrectAnswerId))
                 {
-                    ExamEngine.IncorrectRow _OptionRow = (ExamEngine.IncorrectRow)item;
+                    ExamEngine.IncorrectRow _IncorrectRow = (ExamEngine.IncorrectRow)item;
                     _Wrong.QuestionId = _CurrentQuestionId;
-                    _Wrong.AnswerText.Add(_OptionRow.IsIncorrect_TextNull() ? "" : _OptionRow.Incorrect_Text);
-                    _Wrong.AnswerValues.Add(_OptionRow.IsvalueNull() ? "" : _OptionRow.value);
+                    _Wrong.AnswerText.Add(_IncorrectRow.IsIncorrect_TextNull() ? "" : _IncorrectRow.Incorrect_Text);
+                    _Wrong.AnswerValues.Add(_IncorrectRow.IsvalueNull() ? "" : _IncorrectRow.value);
                 }
                 if (_CurrentQuestionIndex > _QuestionAnswersforDisplay.Count - 1)
                 {
